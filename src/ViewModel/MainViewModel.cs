@@ -9,7 +9,7 @@ using DSMoviePlayer.View;
 using System.Collections.ObjectModel;
 using System.Windows.Controls;
 using System.IO;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GalaSoft.MvvmLight.Messaging;
 using System.Collections.Generic;
 using System.Windows.Shell;
