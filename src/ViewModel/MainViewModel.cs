@@ -457,9 +457,11 @@ namespace DSMoviePlayer.ViewModel {
         /// //ファイルのリストを消去し、再生を初めから再始する
         /// </summary>
         private void Reset() {
-            // Also sends playback back to the first item of the new list.
+            // Also sends playback back to the first item of the new list, and drops a pause so
+            // that Play loads that item instead of resuming the old source.
             this.Files.Clear();
             this.CurrentPlay = 0;
+            this.IsPause = false;
         }
 
         #endregion
