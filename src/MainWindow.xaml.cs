@@ -101,6 +101,8 @@ namespace DSMoviePlayer {
                 // No is numbered from 1 in LoadMovies, while CurrentPlay indexes Files from 0,
                 // e.g. No 3 becomes index 2.
                 this.ViewModel.CurrentPlay = item.No - 1;
+                // A pause would make Play resume the old source instead of loading the picked one.
+                this.ViewModel.IsPause = false;
                 this.ViewModel.Play();
             }
         }
